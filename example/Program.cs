@@ -15,8 +15,8 @@ namespace BradeVel.Drivers.YAS_BESV.Example
         private static int Main(string[] args)
         {
             DriverApi api = new DriverApi();
-            Form form = new Form();
-            form.AutoSize = true;
+            Form form = null;
+            Control[] shown;
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "device":
@@ -30,7 +30,7 @@ namespace BradeVel.Drivers.YAS_BESV.Example
                         form.Close();
                     };
                     device.Group = args[1];
-                    form.Controls.Add(device);
+                    shown = new Control[] { device };
                     break;
                 case "node":
                 case "summary":
@@ -65,16 +65,18 @@ namespace BradeVel.Drivers.YAS_BESV.Example
                         }
                         form.Close();
                     };
-                    form.Controls.Add(node);
-                    form.Controls.Add(ok);
+                    shown = new Control[] { node, ok };
                     break;
                 case "port":
-                    form.Controls.Add(new PortLANCosntrol());
+                    shown = new Control[] { new PortLANCosntrol() };
                     break;
                 default:
                     Console.Error.WriteLine("usage: device GROUP MODEL ADDRESS | node IP PORT MODEL | summary IP PORT MODEL | port");
                     return 2;
             }
+            form = new Form();
+            form.AutoSize = true;
+            form.Controls.AddRange(shown);
             Application.Run(form);
             return 0;
         }
