@@ -2,6 +2,7 @@ namespace BradeVel.Drivers.YAS_BESV.Tests
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Reflection;
     using System.Windows.Forms;
 
@@ -37,7 +38,7 @@ namespace BradeVel.Drivers.YAS_BESV.Tests
                 timer.Interval = 100;
                 timer.Tick += delegate
                 {
-                    foreach (Form form in new List<Form>(OpenForms()))
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (form.Modal)
                         {
@@ -50,14 +51,6 @@ namespace BradeVel.Drivers.YAS_BESV.Tests
                 action();
             }
             return captions;
-        }
-
-        private static IEnumerable<Form> OpenForms()
-        {
-            foreach (Form form in Application.OpenForms)
-            {
-                yield return form;
-            }
         }
     }
 }
