@@ -45,12 +45,12 @@ namespace BradeVel.Drivers.YAS_BESV.Tests
         }
 
         [Theory]
-        [InlineData("128", "B", 0x0302)]
-        [InlineData("0", "B", 0x007A)]
-        public void ModelBitChoosesTheClassCodes(string model, string item, int code)
+        [InlineData("128", 0x0302)]
+        [InlineData("0", 0x007A)]
+        public void ModelBitChoosesTheClassCodes(string model, int code)
         {
             DeviceControl panel = Open("guiworddevice", model, "(1,0,0,0)");
-            Host.Pick(Classes(panel), item);
+            Host.Pick(Classes(panel), "B");
             Assert.Equal(code, Field(panel, "udVendorDefine").Value);
         }
 
