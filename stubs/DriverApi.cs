@@ -16,6 +16,12 @@ namespace BradeVel.BaseClasses.EditDriver
         public Dictionary<string, string> Defaults { get; } = new Dictionary<string, string>();
 
         /// <summary>
+        /// The largest vendor code, instance, attribute and address, as the device panel's fields
+        /// allow them.
+        /// </summary>
+        private static readonly ushort[] Maxima = { 0xFFFF, 16383, 63, 4095 };
+
+        /// <summary>
         /// A setting such as "dev,address" or "[node],portno"; null when it is not set.
         /// </summary>
         public string this[string key]
@@ -33,8 +39,9 @@ namespace BradeVel.BaseClasses.EditDriver
 
         /// <summary>
         /// Reads "(VVVV,instance,attribute,address)", followed by "/bit" when bit is true: VVVV
-        /// hexadecimal, the rest decimal. The item holds the four numbers as little-endian words,
-        /// then the bit number for a bit address. Returns 0 on success.
+        /// hexadecimal, the rest decimal, each at most its Maxima entry. The item holds the four
+        /// numbers as little-endian words, then the bit number for a bit address. Returns 0 on
+        /// success.
         /// </summary>
         public int StringToDeviceItem(ushort model, string text, out byte[] item, bool bit)
         {
@@ -58,7 +65,7 @@ namespace BradeVel.BaseClasses.EditDriver
             for (int n = 0; n < 4; n++)
             {
                 NumberStyles style = (n == 0) ? NumberStyles.AllowHexSpecifier : NumberStyles.None;
-                if (!ushort.TryParse(fields[n], style, CultureInfo.InvariantCulture, out numbers[n]))
+                if (!ushort.TryParse(fields[n], style, CultureInfo.InvariantCulture, out numbers[n]) || numbers[n] > Maxima[n])
                 {
                     return -1;
                 }

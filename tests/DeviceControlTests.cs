@@ -92,12 +92,14 @@ namespace BradeVel.Drivers.YAS_BESV.Tests
             Assert.Equal(enabled, Field(panel, "udAttribute").Enabled);
         }
 
-        [Fact]
-        public void LoadOfAnAddressThatDoesNotConvertLeavesTheFields()
+        [Theory]
+        [InlineData("(302,5)")]
+        [InlineData("(0070,1,64,0)/00")]
+        public void LoadOfAnAddressThatDoesNotConvertLeavesTheFields(string address)
         {
-            DeviceControl panel = Open("guibitdevice", "128", "(302,5)");
+            DeviceControl panel = Open("guibitdevice", "128", address);
             Assert.NotEqual(0u, panel.UpdateData(false));
-            Assert.Equal("(302,5)", panel.Api["dev,address"]);
+            Assert.Equal(address, panel.Api["dev,address"]);
             Assert.Equal("Direct Input", Classes(panel).Text);
             Assert.Equal(0, Field(panel, "udVendorDefine").Value);
             Assert.Equal(0, Field(panel, "udInstance").Value);
