@@ -11,7 +11,7 @@ namespace BradeVel.Drivers.YAS_BESV
 	public class DeviceControl : DriverControl
 	{
 		private System.Windows.Forms.Label lbClass;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label lbVendorDefine;
 		private System.Windows.Forms.ComboBox cmbClass;
 		private System.Windows.Forms.Label lbInstance;
 		private System.Windows.Forms.Label lbAttribute;
@@ -25,14 +25,14 @@ namespace BradeVel.Drivers.YAS_BESV
 		private System.Windows.Forms.NumericUpDown udControlAddress;
 
 		public System.Collections.Hashtable m_Tbl;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button btnClose;
 
 		private void InitializeComponent()
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(DeviceControl));
 			this.lbClass = new System.Windows.Forms.Label();
 			this.cmbClass = new System.Windows.Forms.ComboBox();
-			this.label1 = new System.Windows.Forms.Label();
+			this.lbVendorDefine = new System.Windows.Forms.Label();
 			this.lbInstance = new System.Windows.Forms.Label();
 			this.lbAttribute = new System.Windows.Forms.Label();
 			this.lbControlAddress = new System.Windows.Forms.Label();
@@ -42,7 +42,7 @@ namespace BradeVel.Drivers.YAS_BESV
 			this.cmbBitNumber = new System.Windows.Forms.ComboBox();
 			this.udVendorDefine = new System.Windows.Forms.NumericUpDown();
 			this.udControlAddress = new System.Windows.Forms.NumericUpDown();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnClose = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.udInstance)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.udAttribute)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.udVendorDefine)).BeginInit();
@@ -95,27 +95,27 @@ namespace BradeVel.Drivers.YAS_BESV
 			this.cmbClass.Visible = ((bool)(resources.GetObject("cmbClass.Visible")));
 			this.cmbClass.SelectionChangeCommitted += new System.EventHandler(this.cmbClass_SelectedIndexChanged);
 			// 
-			// label1
+			// lbVendorDefine
 			// 
-			this.label1.AccessibleDescription = resources.GetString("label1.AccessibleDescription");
-			this.label1.AccessibleName = resources.GetString("label1.AccessibleName");
-			this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("label1.Anchor")));
-			this.label1.AutoSize = ((bool)(resources.GetObject("label1.AutoSize")));
-			this.label1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("label1.Dock")));
-			this.label1.Enabled = ((bool)(resources.GetObject("label1.Enabled")));
-			this.label1.Font = ((System.Drawing.Font)(resources.GetObject("label1.Font")));
-			this.label1.Image = ((System.Drawing.Image)(resources.GetObject("label1.Image")));
-			this.label1.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("label1.ImageAlign")));
-			this.label1.ImageIndex = ((int)(resources.GetObject("label1.ImageIndex")));
-			this.label1.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("label1.ImeMode")));
-			this.label1.Location = ((System.Drawing.Point)(resources.GetObject("label1.Location")));
-			this.label1.Name = "label1";
-			this.label1.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("label1.RightToLeft")));
-			this.label1.Size = ((System.Drawing.Size)(resources.GetObject("label1.Size")));
-			this.label1.TabIndex = ((int)(resources.GetObject("label1.TabIndex")));
-			this.label1.Text = resources.GetString("label1.Text");
-			this.label1.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("label1.TextAlign")));
-			this.label1.Visible = ((bool)(resources.GetObject("label1.Visible")));
+			this.lbVendorDefine.AccessibleDescription = resources.GetString("lbVendorDefine.AccessibleDescription");
+			this.lbVendorDefine.AccessibleName = resources.GetString("lbVendorDefine.AccessibleName");
+			this.lbVendorDefine.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lbVendorDefine.Anchor")));
+			this.lbVendorDefine.AutoSize = ((bool)(resources.GetObject("lbVendorDefine.AutoSize")));
+			this.lbVendorDefine.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lbVendorDefine.Dock")));
+			this.lbVendorDefine.Enabled = ((bool)(resources.GetObject("lbVendorDefine.Enabled")));
+			this.lbVendorDefine.Font = ((System.Drawing.Font)(resources.GetObject("lbVendorDefine.Font")));
+			this.lbVendorDefine.Image = ((System.Drawing.Image)(resources.GetObject("lbVendorDefine.Image")));
+			this.lbVendorDefine.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lbVendorDefine.ImageAlign")));
+			this.lbVendorDefine.ImageIndex = ((int)(resources.GetObject("lbVendorDefine.ImageIndex")));
+			this.lbVendorDefine.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lbVendorDefine.ImeMode")));
+			this.lbVendorDefine.Location = ((System.Drawing.Point)(resources.GetObject("lbVendorDefine.Location")));
+			this.lbVendorDefine.Name = "lbVendorDefine";
+			this.lbVendorDefine.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lbVendorDefine.RightToLeft")));
+			this.lbVendorDefine.Size = ((System.Drawing.Size)(resources.GetObject("lbVendorDefine.Size")));
+			this.lbVendorDefine.TabIndex = ((int)(resources.GetObject("lbVendorDefine.TabIndex")));
+			this.lbVendorDefine.Text = resources.GetString("lbVendorDefine.Text");
+			this.lbVendorDefine.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lbVendorDefine.TextAlign")));
+			this.lbVendorDefine.Visible = ((bool)(resources.GetObject("lbVendorDefine.Visible")));
 			// 
 			// lbInstance
 			// 
@@ -324,29 +324,29 @@ namespace BradeVel.Drivers.YAS_BESV
 			this.udControlAddress.UpDownAlign = ((System.Windows.Forms.LeftRightAlignment)(resources.GetObject("udControlAddress.UpDownAlign")));
 			this.udControlAddress.Visible = ((bool)(resources.GetObject("udControlAddress.Visible")));
 			// 
-			// button1
+			// btnClose
 			// 
-			this.button1.AccessibleDescription = resources.GetString("button1.AccessibleDescription");
-			this.button1.AccessibleName = resources.GetString("button1.AccessibleName");
-			this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("button1.Anchor")));
-			this.button1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button1.BackgroundImage")));
-			this.button1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("button1.Dock")));
-			this.button1.Enabled = ((bool)(resources.GetObject("button1.Enabled")));
-			this.button1.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("button1.FlatStyle")));
-			this.button1.Font = ((System.Drawing.Font)(resources.GetObject("button1.Font")));
-			this.button1.Image = ((System.Drawing.Image)(resources.GetObject("button1.Image")));
-			this.button1.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("button1.ImageAlign")));
-			this.button1.ImageIndex = ((int)(resources.GetObject("button1.ImageIndex")));
-			this.button1.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("button1.ImeMode")));
-			this.button1.Location = ((System.Drawing.Point)(resources.GetObject("button1.Location")));
-			this.button1.Name = "button1";
-			this.button1.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("button1.RightToLeft")));
-			this.button1.Size = ((System.Drawing.Size)(resources.GetObject("button1.Size")));
-			this.button1.TabIndex = ((int)(resources.GetObject("button1.TabIndex")));
-			this.button1.Text = resources.GetString("button1.Text");
-			this.button1.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("button1.TextAlign")));
-			this.button1.Visible = ((bool)(resources.GetObject("button1.Visible")));
-			this.button1.Click += new System.EventHandler(this.btnEnt_Click);
+			this.btnClose.AccessibleDescription = resources.GetString("btnClose.AccessibleDescription");
+			this.btnClose.AccessibleName = resources.GetString("btnClose.AccessibleName");
+			this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("btnClose.Anchor")));
+			this.btnClose.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnClose.BackgroundImage")));
+			this.btnClose.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("btnClose.Dock")));
+			this.btnClose.Enabled = ((bool)(resources.GetObject("btnClose.Enabled")));
+			this.btnClose.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("btnClose.FlatStyle")));
+			this.btnClose.Font = ((System.Drawing.Font)(resources.GetObject("btnClose.Font")));
+			this.btnClose.Image = ((System.Drawing.Image)(resources.GetObject("btnClose.Image")));
+			this.btnClose.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnClose.ImageAlign")));
+			this.btnClose.ImageIndex = ((int)(resources.GetObject("btnClose.ImageIndex")));
+			this.btnClose.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("btnClose.ImeMode")));
+			this.btnClose.Location = ((System.Drawing.Point)(resources.GetObject("btnClose.Location")));
+			this.btnClose.Name = "btnClose";
+			this.btnClose.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("btnClose.RightToLeft")));
+			this.btnClose.Size = ((System.Drawing.Size)(resources.GetObject("btnClose.Size")));
+			this.btnClose.TabIndex = ((int)(resources.GetObject("btnClose.TabIndex")));
+			this.btnClose.Text = resources.GetString("btnClose.Text");
+			this.btnClose.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("btnClose.TextAlign")));
+			this.btnClose.Visible = ((bool)(resources.GetObject("btnClose.Visible")));
+			this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
 			// 
 			// DeviceControl
 			// 
@@ -356,7 +356,7 @@ namespace BradeVel.Drivers.YAS_BESV
 			this.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMargin")));
 			this.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMinSize")));
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.btnClose);
 			this.Controls.Add(this.udControlAddress);
 			this.Controls.Add(this.udVendorDefine);
 			this.Controls.Add(this.cmbBitNumber);
@@ -366,7 +366,7 @@ namespace BradeVel.Drivers.YAS_BESV
 			this.Controls.Add(this.lbControlAddress);
 			this.Controls.Add(this.lbAttribute);
 			this.Controls.Add(this.lbInstance);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.lbVendorDefine);
 			this.Controls.Add(this.cmbClass);
 			this.Controls.Add(this.lbClass);
 			this.Enabled = ((bool)(resources.GetObject("$this.Enabled")));
@@ -814,7 +814,7 @@ namespace BradeVel.Drivers.YAS_BESV
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void btnEnt_Click( object sender, System.EventArgs e )
+		private void btnClose_Click( object sender, System.EventArgs e )
 		{
 			// The panel closes only when saving reports 0.
 			if ( UpdateData(true) == 0 )

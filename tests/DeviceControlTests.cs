@@ -126,7 +126,7 @@ namespace BradeVel.Drivers.YAS_BESV.Tests
             bool closed = false;
             panel.Closed += delegate { closed = true; };
             Host.Pick(Classes(panel), "Alarm");
-            Host.Child<Button>(panel, "button1").PerformClick();
+            Host.Child<Button>(panel, "btnClose").PerformClick();
             Assert.Equal("(0070,5,1,0)/07", panel.Api["dev,address"]);
             Assert.True(closed);
         }
@@ -136,7 +136,7 @@ namespace BradeVel.Drivers.YAS_BESV.Tests
         {
             DeviceControl panel = Open("guiworddevice", "0", "(7C,3,1,12)");
             Field(panel, "udInstance").Value = 4;
-            Host.Child<Button>(panel, "button1").PerformClick();
+            Host.Child<Button>(panel, "btnClose").PerformClick();
             Assert.Equal("(007C,4,1,12)", panel.Api["dev,address"]);
         }
 
@@ -154,7 +154,7 @@ namespace BradeVel.Drivers.YAS_BESV.Tests
                     edit.Text = "";
                 }
             }
-            Host.Child<Button>(panel, "button1").PerformClick();
+            Host.Child<Button>(panel, "btnClose").PerformClick();
             Assert.Equal("(0302,5,0,0)/07", panel.Api["dev,address"]);
             Assert.False(closed);
         }
