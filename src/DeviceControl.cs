@@ -93,7 +93,7 @@ namespace BradeVel.Drivers.YAS_BESV
 			this.cmbClass.TabIndex = ((int)(resources.GetObject("cmbClass.TabIndex")));
 			this.cmbClass.Text = resources.GetString("cmbClass.Text");
 			this.cmbClass.Visible = ((bool)(resources.GetObject("cmbClass.Visible")));
-			this.cmbClass.SelectionChangeCommitted += new System.EventHandler(this.cmbClass_SelectedIndexChanged);
+			this.cmbClass.SelectionChangeCommitted += new System.EventHandler(this.cmbClass_SelectionChangeCommitted);
 			// 
 			// lbVendorDefine
 			// 
@@ -494,8 +494,8 @@ namespace BradeVel.Drivers.YAS_BESV
 			if( bd16s != false ){ m_Tbl[8] = "0304"; }
 			else                { m_Tbl[8] = "007C"; }
 
-			cmbClass.Items.Add("Direct Input");
-			m_Tbl[9] = "0001";
+			cmbClass.Items.Add(mCONST_DIRECT_INPUT_NAME);
+			m_Tbl[mCONST_DIRECT_INPUT_INDEX] = "0001";
 
 			cmbClass.Items.Add("Each Axis Positional Deflection");
 			m_Tbl[10] = "0076";
@@ -651,11 +651,10 @@ namespace BradeVel.Drivers.YAS_BESV
 			// fails.
 			if( m_Tbl.Count == 0 ){ return uint.MaxValue; }
 
-			object crt = m_api["dev,model"];
-			ushort model = Convert.ToUInt16( crt );
+			ushort model = Convert.ToUInt16( m_api["dev,model"] );
 
 			string strDev;
-			int nInstance;
+			int nIndex;
 			byte[] abyDevice = null;
 			int nItem;
 
@@ -759,24 +758,24 @@ namespace BradeVel.Drivers.YAS_BESV
 						cmbBitNumber.Text = usBitNumber.ToString();
 					}
 
-					udVendorDefine.Value = (int)usVendorDefine;
-					udInstance.Value = (int)usInstance;
-					udAttribute.Value = (int)usAttribute;
-					udControlAddress.Value = (int)usControlAddress;
+					udVendorDefine.Value = usVendorDefine;
+					udInstance.Value = usInstance;
+					udAttribute.Value = usAttribute;
+					udControlAddress.Value = usControlAddress;
 
 					// Default to Direct Input; the loop moves the selection to the first class
 					// whose code matches.
 					cmbClass.SelectedIndex = mCONST_DIRECT_INPUT_INDEX;
 					udAttribute.Enabled = true;
-					for( nInstance = 0; nInstance < m_Tbl.Count; nInstance ++ )
+					for( nIndex = 0; nIndex < m_Tbl.Count; nIndex ++ )
 					{
 						nItem = Int32.Parse(
-							m_Tbl[nInstance].ToString(),
+							m_Tbl[nIndex].ToString(),
 							NumberStyles.AllowHexSpecifier
 						);
 						if( nItem == usVendorDefine )
 						{
-							cmbClass.SelectedIndex = nInstance;
+							cmbClass.SelectedIndex = nIndex;
 							// Codes 0x0300 to 0x0305 take no attribute, so it is forced to 0 and
 							// locked.
 							if( ( nItem >= 0x0300 ) && ( nItem <= 0x0305 ) )
@@ -823,7 +822,7 @@ namespace BradeVel.Drivers.YAS_BESV
 			}
 		}
 		#region イベントハンドラ
-		private void cmbClass_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cmbClass_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
 			if( cmbClass.Text == mCONST_DIRECT_INPUT_NAME )
 			{
