@@ -85,9 +85,9 @@ namespace BradeVel.Drivers.YAS_BESV
 
             // These keys must match the ones used in DoDataExchange and DDX_Model so each setting
             // is titled with its label text.
-            m_TitleTbl[string.Format("[node],{0}", "ipaddress")] = LblIPAddress.Text;
-            m_TitleTbl[string.Format("[node],{0}", "portno")] = LblPortNo.Text;
-            m_TitleTbl[string.Format("[node],{0}", "model")] = chMultipleAccess.Text;
+            m_TitleTbl["[node],ipaddress"] = LblIPAddress.Text;
+            m_TitleTbl["[node],portno"] = LblPortNo.Text;
+            m_TitleTbl["[node],model"] = chMultipleAccess.Text;
         }
 
         /// <summary>
@@ -308,8 +308,8 @@ namespace BradeVel.Drivers.YAS_BESV
         /// <returns></returns>
         public override uint DoDataExchange(bool bSave)
         {
-            this.DDX_Text(bSave, this.IpctrlIPAddress, string.Format("[node],{0}", "ipaddress"));
-            this.DDX_Text(bSave, this.NudPortNo, string.Format("[node],{0}", "portno"));
+            this.DDX_Text(bSave, this.IpctrlIPAddress, "[node],ipaddress");
+            this.DDX_Text(bSave, this.NudPortNo, "[node],portno");
 
             //モデルをチェックボックスで編集出来，チェックボックスに読み書きする
             DDX_Model(bSave);
@@ -320,7 +320,7 @@ namespace BradeVel.Drivers.YAS_BESV
             {
                 // This runs after DDX_Model has written the model, so it reads back 128 or 0 and
                 // compares that with the value from the load.
-                int iModel = int.Parse(m_api[string.Format("[node],{0}", "model")].ToString());
+                int iModel = int.Parse(m_api["[node],model"].ToString());
                 if (iOldModel != iModel)
                 {
                     //リソースから読み込む
@@ -328,8 +328,7 @@ namespace BradeVel.Drivers.YAS_BESV
                     // Strings come from the resource named after this namespace plus ".String" in
                     // the executing assembly.
                     System.Resources.ResourceManager RM = new System.Resources.ResourceManager(Ns, System.Reflection.Assembly.GetExecutingAssembly());
-                    string Text = RM.GetString("Open_Confirm_1");
-                    System.Windows.Forms.MessageBox.Show(this, Text + "\n" + RM.GetString("Open_Confirm_2"), RM.GetString("INFOR"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show(this, RM.GetString("Open_Confirm_1") + "\n" + RM.GetString("Open_Confirm_2"), RM.GetString("INFOR"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 }
             }
 
@@ -359,18 +358,18 @@ namespace BradeVel.Drivers.YAS_BESV
                     if (chMultipleAccess.Checked)
                     {
                         //1個目のモデル対応を128にする
-                        m_api[string.Format("[node],{0}", "model")] = "128";
+                        m_api["[node],model"] = "128";
                     }
                     else
                     {
-                        m_api[string.Format("[node],{0}", "model")] = "000";
+                        m_api["[node],model"] = "000";
                     }
                 }
                 else
                 {
                     // iOldModel keeps the raw code, so a loaded 129 with the box left checked is
                     // saved as 128 and the dialog still shows.
-                    int iModel = int.Parse(m_api[string.Format("[node],{0}", "model")].ToString());
+                    int iModel = int.Parse(m_api["[node],model"].ToString());
 
                     //最初のモデルの値取得
                     iOldModel = iModel;
